@@ -36,14 +36,14 @@ namespace GarleRex {
             return dataList;
         }
 
-        private async Task<List<string>> GetAsyncDataList(string prop)
+        public async Task<List<string>> GetAsyncDataList(string prop)
         {
             List<string> dataString = new List<string>();
             using (HttpClient httpClient = new HttpClient())
             {
                 try
                 {
-                    HttpResponseMessage response = await httpClient.GetAsync("https://data.example/api/rfid/data-api.php?key=YOUR_API_KEY&page=part-by-project").ConfigureAwait(false);
+                    HttpResponseMessage response = await httpClient.GetAsync(Environment.GetEnvironmentVariable("GARLEREX_DATA_API") ?? "https://data.example/api/rfid/data-api.php?key=YOUR_API_KEY&page=part-by-project").ConfigureAwait(false);
 
                     if (response.IsSuccessStatusCode)
                     {
