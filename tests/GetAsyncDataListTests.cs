@@ -1,6 +1,7 @@
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using Newtonsoft.Json;
 using Xunit;
 
 namespace Tests
@@ -36,12 +37,18 @@ namespace Tests
         }
 
         [Fact]
-        public async Task SkipsEmptyFieldsAndGivesAnEmptyListOnUnknownPropOrFailure()
+        public async Task SkipsEmptyFieldsAndGivesAnEmptyListOnUnknownPropOrErrorStatus()
         {
             Assert.Equal(new[] { "J-1" }, await Fetch("job_no"));
             Assert.Empty(await Fetch("colour"));
             Assert.Empty(await Fetch("job_no", 500));
-            Assert.Empty(await Fetch("job_no", 200, "{\"status\":200}"));
+        }
+
+        [Fact]
+        public async Task ThrowsOnABodyItCannotRead()
+        {
+            await Assert.ThrowsAsync<JsonSerializationException>(() => Fetch("job_no", 200, "{\"status\":200}"));
+            await Assert.ThrowsAsync<NullReferenceException>(() => Fetch("job_no", 200, "[{\"status\":200}]"));
         }
     }
 }

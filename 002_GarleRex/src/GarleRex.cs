@@ -53,14 +53,14 @@ namespace GarleRex {
                         {
 
                             // Expects a JSON array at the top level. An object or malformed text
-                            // throws and ends with an empty list.
+                            // throws to the caller.
                             List<Data> data = JsonConvert.DeserializeObject<List<Data>>(apiResponse);
 
                             if (data != null && data.Count > 0)
                             {
                                 // Only the first element of the top-level JSON array is read; any
                                 // later Data entries are ignored. A null response list there
-                                // throws, and the catch turns that into an empty result.
+                                // throws to the caller.
                                 foreach (var item in data[0].response)
                                 {
                                     // At most one field is taken per record, chosen by an exact,
@@ -92,11 +92,12 @@ namespace GarleRex {
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
             }
 
-            // The list is empty on a non-success status, an empty body, a parse failure or an
-            // unknown prop. Callers cannot tell these cases apart.
+            // The list is empty on a non-success status, an empty body or an unknown prop; a
+            // network or parse failure throws.
             return dataString;
         }
     }
